@@ -1,0 +1,80 @@
+namespace AxC06BDCtl
+{
+    using stdole;
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+    using System.Security.Permissions;
+
+    /// <summary>
+    /// Wires native events to the managed world for <see cref="T:AxC06BDCtl.FormulaFormActiveXHost" />.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    public class FormulaFormActiveXHostEventMulticaster : C06BDCtl.IfrmBDQSEvents
+    {
+        /// <summary>
+        /// Every event is raised on this host, with the host as sender rather than the multicaster.
+        /// </summary>
+        private FormulaFormActiveXHost parent;
+
+        public FormulaFormActiveXHostEventMulticaster(FormulaFormActiveXHost parent)
+        {
+            this.parent = parent;
+        }
+
+        public virtual void OnActivate()
+        {
+            EventArgs e = new EventArgs();
+            this.parent.RaiseOnOnActivate(this.parent, e);
+        }
+
+        public virtual void OnClick()
+        {
+            EventArgs e = new EventArgs();
+            this.parent.RaiseOnOnClick(this.parent, e);
+        }
+
+        public virtual void OnCreate()
+        {
+            EventArgs e = new EventArgs();
+            this.parent.RaiseOnOnCreate(this.parent, e);
+        }
+
+        public virtual void OnDblClick()
+        {
+            EventArgs e = new EventArgs();
+            this.parent.RaiseOnOnDblClick(this.parent, e);
+        }
+
+        public virtual void OnDeactivate()
+        {
+            EventArgs e = new EventArgs();
+            this.parent.RaiseOnOnDeactivate(this.parent, e);
+        }
+
+        public virtual void OnDestroy()
+        {
+            EventArgs e = new EventArgs();
+            this.parent.RaiseOnOnDestroy(this.parent, e);
+        }
+
+        /// <summary>
+        /// The key is passed by ref so a handler can replace or clear the key the form will
+        /// process.
+        /// </summary>
+        public virtual void OnKeyPress(ref short key)
+        {
+            IfrmBDQSEvents_OnKeyPressEvent e = new IfrmBDQSEvents_OnKeyPressEvent(key);
+            this.parent.RaiseOnOnKeyPress(this.parent, e);
+            // Copies back any change a handler made, so the form sees the altered key.
+            key = e.key;
+        }
+
+        public virtual void OnPaint()
+        {
+            EventArgs e = new EventArgs();
+            this.parent.RaiseOnOnPaint(this.parent, e);
+        }
+    }
+}
