@@ -340,7 +340,7 @@ namespace AxC06BDCtl
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DispId(-512), ComAliasName("stdole.IFontDisp"), Browsable(true)]
-        public override Font Font
+        public override System.Drawing.Font Font
         {
             get
             {

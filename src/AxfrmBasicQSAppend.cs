@@ -521,7 +521,8 @@ namespace AxC06BDCtl
 				throw new InvalidActiveXStateException("InitFrm", ActiveXInvokeKind.MethodInvoke);
 
 			}
-			System.Boolean	result		= 	ocx.InitFrm(sInitParam, sDataProp, sBDS, sSelfBDS, sSelfBDSDisp, out sErrorMsg);
+			sErrorMsg = null;
+			System.Boolean	result		= 	ocx.InitFrm(sInitParam, sDataProp, sBDS, sSelfBDS, sSelfBDSDisp, ref sErrorMsg);
 			return result;
 		}
 
@@ -537,7 +538,8 @@ namespace AxC06BDCtl
 				throw new InvalidActiveXStateException("GetFormulaString", ActiveXInvokeKind.MethodInvoke);
 
 			}
-			System.Boolean	result		= 	ocx.GetFormulaString(out bdsStr, out bdsDispStr, out sError);
+			bdsStr = null; bdsDispStr = null; sError = null;
+			System.Boolean	result		= 	ocx.GetFormulaString(ref bdsStr, ref bdsDispStr, ref sError);
 			return result;
 		}
 

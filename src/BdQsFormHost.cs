@@ -184,7 +184,7 @@ namespace AxC06BDCtl
 		}
 		
 		[DispId(-512), Browsable(true), ComAliasName("stdole.IFontDisp"), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public override Font Font
+		public override System.Drawing.Font Font
 		{
 			// Falls back to the host's font when the control is absent or its properties are not
 			// yet valid, so design-time reads do not throw.
@@ -560,7 +560,8 @@ namespace AxC06BDCtl
 			{
 				throw new AxHost.InvalidActiveXStateException("InitFrm", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool returnValue = this.ocx.InitFrm(sInitParam, sDataProp, sBDS, sSelfBDS, sSelfBDSDisp, out sErrorMsg);
+			sErrorMsg = null;
+			bool returnValue = this.ocx.InitFrm(sInitParam, sDataProp, sBDS, sSelfBDS, sSelfBDSDisp, ref sErrorMsg);
 			return returnValue;
 		}
 		
@@ -574,7 +575,8 @@ namespace AxC06BDCtl
 			{
 				throw new AxHost.InvalidActiveXStateException("GetFormulaString", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool returnValue = this.ocx.GetFormulaString(out bdsStr, out bdsDispStr, out sError);
+			bdsStr = null; bdsDispStr = null; sError = null;
+			bool returnValue = this.ocx.GetFormulaString(ref bdsStr, ref bdsDispStr, ref sError);
 			return returnValue;
 		}
 		

@@ -541,7 +541,8 @@ namespace AxC06BDCtl
 				{
 				throw new AxHost.InvalidActiveXStateException("InitFrm", AxHost.ActiveXInvokeKind.MethodInvoke);
 				}
-			bool ret = (bool)ocx.InitFrm(sInitParam, sDataProp, sBDS, sSelfBDS, sSelfBDSDisp, out sErrorMsg);
+			sErrorMsg = null;
+			bool ret = (bool)ocx.InitFrm(sInitParam, sDataProp, sBDS, sSelfBDS, sSelfBDSDisp, ref sErrorMsg);
 			return ret;
 		}
 		/// <summary>
@@ -554,7 +555,8 @@ namespace AxC06BDCtl
 				{
 				throw new AxHost.InvalidActiveXStateException("GetFormulaString", AxHost.ActiveXInvokeKind.MethodInvoke);
 				}
-			bool ret = (bool)ocx.GetFormulaString(out bdsStr, out bdsDispStr, out sError);
+			bdsStr = null; bdsDispStr = null; sError = null;
+			bool ret = (bool)ocx.GetFormulaString(ref bdsStr, ref bdsDispStr, ref sError);
 			return ret;
 		}
 		public virtual void xFormulaMagic(string formula, string formuladisPlay)
