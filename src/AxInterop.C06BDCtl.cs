@@ -642,45 +642,51 @@ namespace AxC06BDCtl
         internal void RaiseOnOnActivate(object sender, System.EventArgs e)
         {
             // The null check means raising with no subscribers does nothing; the delegate is read
-            // twice, so removing the last handler on another thread in between can still cause a
-            // NullReferenceException.
-            if ((this.OnOnActivateEvent != null)) {
-                this.OnOnActivateEvent(sender, e);
+            // once into a local, so removing the last handler on another thread cannot null it
+            // between the check and the call.
+            System.EventHandler handler = this.OnOnActivateEvent;
+            if ((handler != null)) {
+                handler(sender, e);
             }
         }
 
         internal void RaiseOnOnClick(object sender, System.EventArgs e)
         {
-            if ((this.OnOnClickEvent != null)) {
-                this.OnOnClickEvent(sender, e);
+            System.EventHandler handler = this.OnOnClickEvent;
+            if ((handler != null)) {
+                handler(sender, e);
             }
         }
 
         internal void RaiseOnOnCreate(object sender, System.EventArgs e)
         {
-            if ((this.OnOnCreateEvent != null)) {
-                this.OnOnCreateEvent(sender, e);
+            System.EventHandler handler = this.OnOnCreateEvent;
+            if ((handler != null)) {
+                handler(sender, e);
             }
         }
 
         internal void RaiseOnOnDblClick(object sender, System.EventArgs e)
         {
-            if ((this.OnOnDblClickEvent != null)) {
-                this.OnOnDblClickEvent(sender, e);
+            System.EventHandler handler = this.OnOnDblClickEvent;
+            if ((handler != null)) {
+                handler(sender, e);
             }
         }
 
         internal void RaiseOnOnDestroy(object sender, System.EventArgs e)
         {
-            if ((this.OnOnDestroyEvent != null)) {
-                this.OnOnDestroyEvent(sender, e);
+            System.EventHandler handler = this.OnOnDestroyEvent;
+            if ((handler != null)) {
+                handler(sender, e);
             }
         }
 
         internal void RaiseOnOnDeactivate(object sender, System.EventArgs e)
         {
-            if ((this.OnOnDeactivateEvent != null)) {
-                this.OnOnDeactivateEvent(sender, e);
+            System.EventHandler handler = this.OnOnDeactivateEvent;
+            if ((handler != null)) {
+                handler(sender, e);
             }
         }
 
@@ -690,15 +696,17 @@ namespace AxC06BDCtl
         /// </summary>
         internal void RaiseOnOnKeyPress(object sender, IfrmBDQSEvents_OnKeyPressEvent e)
         {
-            if ((this.OnOnKeyPressEvent != null)) {
-                this.OnOnKeyPressEvent(sender, e);
+            IfrmBDQSEvents_OnKeyPressEventHandler handler = this.OnOnKeyPressEvent;
+            if ((handler != null)) {
+                handler(sender, e);
             }
         }
 
         internal void RaiseOnOnPaint(object sender, System.EventArgs e)
         {
-            if ((this.OnOnPaintEvent != null)) {
-                this.OnOnPaintEvent(sender, e);
+            System.EventHandler handler = this.OnOnPaintEvent;
+            if ((handler != null)) {
+                handler(sender, e);
             }
         }
     }

@@ -629,54 +629,60 @@ namespace AxC06BDCtl
 		/// </summary>
 		internal void RaiseOnOnActivate(System.Object sender, System.EventArgs e)
 		{
-			if (OnActivate != null)
+			EventHandler handler = OnActivate;
+			if (handler != null)
 			{
-				OnActivate(sender, e);
+				handler(sender, e);
 
 			}
 		}
 
 		internal void RaiseOnOnClick(System.Object sender, System.EventArgs e)
 		{
-			if (OnClick != null)
+			EventHandler handler = OnClick;
+			if (handler != null)
 			{
-				OnClick(sender, e);
+				handler(sender, e);
 
 			}
 		}
 
 		internal void RaiseOnOnCreate(System.Object sender, System.EventArgs e)
 		{
-			if (OnCreate != null)
+			EventHandler handler = OnCreate;
+			if (handler != null)
 			{
-				OnCreate(sender, e);
+				handler(sender, e);
 
 			}
 		}
 
 		internal void RaiseOnOnDblClick(System.Object sender, System.EventArgs e)
 		{
-			if (OnDblClick != null)
+			EventHandler handler = OnDblClick;
+			if (handler != null)
 			{
-				OnDblClick(sender, e);
+				handler(sender, e);
 
 			}
 		}
 
 		internal void RaiseOnOnDestroy(System.Object sender, System.EventArgs e)
 		{
-			if (OnDestroy != null)
+			EventHandler handler = OnDestroy;
+			if (handler != null)
 			{
-				OnDestroy(sender, e);
+				handler(sender, e);
 
 			}
 		}
 
 		internal void RaiseOnOnDeactivate(System.Object sender, System.EventArgs e)
 		{
-			if (OnDeactivate != null)
+			EventHandler handler = OnDeactivate;
+			if (handler != null)
 			{
-				OnDeactivate(sender, e);
+				handler(sender, e);
 
 			}
 		}
@@ -686,18 +692,20 @@ namespace AxC06BDCtl
 		/// </summary>
 		internal void RaiseOnOnKeyPress(System.Object sender, IfrmBDQSEvents_OnKeyPressEvent e)
 		{
-			if (OnKeyPress != null)
+			IfrmBDQSEvents_OnKeyPressEventHandler handler = OnKeyPress;
+			if (handler != null)
 			{
-				OnKeyPress(sender, e);
+				handler(sender, e);
 
 			}
 		}
 
 		internal void RaiseOnOnPaint(System.Object sender, System.EventArgs e)
 		{
-			if (OnPaint != null)
+			EventHandler handler = OnPaint;
+			if (handler != null)
 			{
-				OnPaint(sender, e);
+				handler(sender, e);
 
 			}
 		}

@@ -647,65 +647,73 @@ namespace AxC06BDCtl
 		/// </summary>
 		internal void RaiseOnOnActivate(object sender, EventArgs e)
 		{
-			if ((this.activateHandler != null))
+			EventHandler handler = this.activateHandler;
+			if ((handler != null))
 			{
-				this.activateHandler(sender, e);
+				handler(sender, e);
 			}
 		}
 		
 		internal void RaiseOnOnClick(object sender, EventArgs e)
 		{
-			if ((this.clickHandler != null))
+			EventHandler handler = this.clickHandler;
+			if ((handler != null))
 			{
-				this.clickHandler(sender, e);
+				handler(sender, e);
 			}
 		}
 		
 		internal void RaiseOnOnCreate(object sender, EventArgs e)
 		{
-			if ((this.createHandler != null))
+			EventHandler handler = this.createHandler;
+			if ((handler != null))
 			{
-				this.createHandler(sender, e);
+				handler(sender, e);
 			}
 		}
 		
 		internal void RaiseOnOnDblClick(object sender, EventArgs e)
 		{
-			if ((this.dblClickHandler != null))
+			EventHandler handler = this.dblClickHandler;
+			if ((handler != null))
 			{
-				this.dblClickHandler(sender, e);
+				handler(sender, e);
 			}
 		}
 		
 		internal void RaiseOnOnDestroy(object sender, EventArgs e)
 		{
-			if ((this.destroyHandler != null))
+			EventHandler handler = this.destroyHandler;
+			if ((handler != null))
 			{
-				this.destroyHandler(sender, e);
+				handler(sender, e);
 			}
 		}
 		
 		internal void RaiseOnOnDeactivate(object sender, EventArgs e)
 		{
-			if ((this.deactivateHandler != null))
+			EventHandler handler = this.deactivateHandler;
+			if ((handler != null))
 			{
-				this.deactivateHandler(sender, e);
+				handler(sender, e);
 			}
 		}
 		
 		internal void RaiseOnOnKeyPress(object sender, IfrmBDQSEvents_OnKeyPressEvent e)
 		{
-			if ((this.keyPressHandler != null))
+			IfrmBDQSEvents_OnKeyPressEventHandler handler = this.keyPressHandler;
+			if ((handler != null))
 			{
-				this.keyPressHandler(sender, e);
+				handler(sender, e);
 			}
 		}
 		
 		internal void RaiseOnOnPaint(object sender, EventArgs e)
 		{
-			if ((this.paintHandler != null))
+			EventHandler handler = this.paintHandler;
+			if ((handler != null))
 			{
-				this.paintHandler(sender, e);
+				handler(sender, e);
 			}
 		}
 	}

@@ -614,43 +614,51 @@ namespace AxC06BDCtl
 		/// </summary>
 		internal void RaiseOnOnActivate(object sender, EventArgs e)
 		{	
-			if (activateHandler != null)
-				activateHandler(sender, e);
+			EventHandler handler = activateHandler;
+			if (handler != null)
+				handler(sender, e);
 		}
 		internal void RaiseOnOnClick(object sender, EventArgs e)
 		{	
-			if (clickHandler != null)
-				clickHandler(sender, e);
+			EventHandler handler = clickHandler;
+			if (handler != null)
+				handler(sender, e);
 		}
 		internal void RaiseOnOnCreate(object sender, EventArgs e)
 		{	
-			if (createHandler != null)
-				createHandler(sender, e);
+			EventHandler handler = createHandler;
+			if (handler != null)
+				handler(sender, e);
 		}
 		internal void RaiseOnOnDblClick(object sender, EventArgs e)
 		{	
-			if (dblClickHandler != null)
-				dblClickHandler(sender, e);
+			EventHandler handler = dblClickHandler;
+			if (handler != null)
+				handler(sender, e);
 		}
 		internal void RaiseOnOnDestroy(object sender, EventArgs e)
 		{	
-			if (destroyHandler != null)
-				destroyHandler(sender, e);
+			EventHandler handler = destroyHandler;
+			if (handler != null)
+				handler(sender, e);
 		}
 		internal void RaiseOnOnDeactivate(object sender, EventArgs e)
 		{	
-			if (deactivateHandler != null)
-				deactivateHandler(sender, e);
+			EventHandler handler = deactivateHandler;
+			if (handler != null)
+				handler(sender, e);
 		}
 		internal void RaiseOnOnKeyPress(object sender, AxC06BDCtl.IfrmBDQSEvents_OnKeyPressEvent e)
 		{	
-			if (keyPressHandler != null)
-				keyPressHandler(sender, e);
+			IfrmBDQSEvents_OnKeyPressEventHandler handler = keyPressHandler;
+			if (handler != null)
+				handler(sender, e);
 		}
 		internal void RaiseOnOnPaint(object sender, EventArgs e)
 		{	
-			if (paintHandler != null)
-				paintHandler(sender, e);
+			EventHandler handler = paintHandler;
+			if (handler != null)
+				handler(sender, e);
 		}
 	}
 
