@@ -48,7 +48,7 @@ namespace AxC06BDCtl
 				{
 					throw new AxHost.InvalidActiveXStateException("CtlVisible", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return (bool)ocx.Visible;
+				return ocx.Visible;
 			}
 			set
 			{
@@ -69,7 +69,7 @@ namespace AxC06BDCtl
 				{
 					throw new AxHost.InvalidActiveXStateException("AutoScroll", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return (bool)ocx.AutoScroll;
+				return ocx.AutoScroll;
 			}
 			set
 			{
@@ -90,7 +90,7 @@ namespace AxC06BDCtl
 				{
 					throw new AxHost.InvalidActiveXStateException("CtlAutoSize", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return (bool)ocx.AutoSize;
+				return ocx.AutoSize;
 			}
 			set
 			{
@@ -111,7 +111,7 @@ namespace AxC06BDCtl
 				{
 					throw new AxHost.InvalidActiveXStateException("AxBorderStyle", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return (C06BDCtl.TxActiveFormBorderStyle)ocx.AxBorderStyle;
+				return ocx.AxBorderStyle;
 			}
 			set	
 			{
@@ -119,7 +119,7 @@ namespace AxC06BDCtl
 				{
 					throw new AxHost.InvalidActiveXStateException("AxBorderStyle", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.AxBorderStyle = (C06BDCtl.TxActiveFormBorderStyle)value;
+				ocx.AxBorderStyle = value;
 			}
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -132,7 +132,7 @@ namespace AxC06BDCtl
 				{
 					throw new AxHost.InvalidActiveXStateException("Caption", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return (string)ocx.Caption;
+				return ocx.Caption;
 			}
 			set	
 			{
@@ -158,7 +158,7 @@ namespace AxC06BDCtl
 				{
 					throw new AxHost.InvalidActiveXStateException("Color", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return AxHost.GetColorFromOleColor((uint)ocx.Color);
+				return AxHost.GetColorFromOleColor(ocx.Color);
 			}
 			set	
 			{
@@ -184,7 +184,7 @@ namespace AxC06BDCtl
 				 {
 				 if (ocx != null && PropsValid())
 					{
-					return (System.Drawing.Font)AxHost.GetFontFromIFont(ocx.Font);
+					return AxHost.GetFontFromIFont(ocx.Font);
 					}
 				return base.Font;
 				}
@@ -209,7 +209,7 @@ namespace AxC06BDCtl
 				 {
 				 if (ocx != null && PropsValid())
 					{
-					return (bool)ocx.Enabled;
+					return ocx.Enabled;
 					}
 				return base.Enabled;
 				}
@@ -234,7 +234,7 @@ namespace AxC06BDCtl
 				{
 					throw new AxHost.InvalidActiveXStateException("KeyPreview", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return (bool)ocx.KeyPreview;
+				return ocx.KeyPreview;
 			}
 			set	
 			{
@@ -255,7 +255,7 @@ namespace AxC06BDCtl
 				{
 					throw new AxHost.InvalidActiveXStateException("PixelsPerInch", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return (int)ocx.PixelsPerInch;
+				return ocx.PixelsPerInch;
 			}
 			set	
 			{
@@ -276,7 +276,7 @@ namespace AxC06BDCtl
 				{
 					throw new AxHost.InvalidActiveXStateException("PrintScale", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return (C06BDCtl.TxPrintScale)ocx.PrintScale;
+				return ocx.PrintScale;
 			}
 			set	
 			{
@@ -284,7 +284,7 @@ namespace AxC06BDCtl
 				{
 					throw new AxHost.InvalidActiveXStateException("PrintScale", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.PrintScale = (C06BDCtl.TxPrintScale)value;
+				ocx.PrintScale = value;
 			}
 		}
 		[DispId(8)]
@@ -297,7 +297,7 @@ namespace AxC06BDCtl
 				{
 					throw new AxHost.InvalidActiveXStateException("Scaled", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return (bool)ocx.Scaled;
+				return ocx.Scaled;
 			}
 			set	
 			{
@@ -319,7 +319,7 @@ namespace AxC06BDCtl
 				{
 					throw new AxHost.InvalidActiveXStateException("Active", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return (bool)ocx.Active;
+				return ocx.Active;
 			}
 		}
 		[DispId(10)]
@@ -333,7 +333,7 @@ namespace AxC06BDCtl
 				{
 					throw new AxHost.InvalidActiveXStateException("DropTarget", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return (bool)ocx.DropTarget;
+				return ocx.DropTarget;
 			}
 			set	
 			{
@@ -341,7 +341,7 @@ namespace AxC06BDCtl
 				{
 					throw new AxHost.InvalidActiveXStateException("DropTarget", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.DropTarget = (bool)value;
+				ocx.DropTarget = value;
 			}
 		}
 		[Browsable(false)]
@@ -355,7 +355,7 @@ namespace AxC06BDCtl
 				{
 					throw new AxHost.InvalidActiveXStateException("HelpFile", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return (string)ocx.HelpFile;
+				return ocx.HelpFile;
 			}
 			set	
 			{
@@ -377,7 +377,7 @@ namespace AxC06BDCtl
 				{
 					throw new AxHost.InvalidActiveXStateException("DoubleBuffered", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return (bool)ocx.DoubleBuffered;
+				return ocx.DoubleBuffered;
 			}
 			set	
 			{
@@ -399,7 +399,7 @@ namespace AxC06BDCtl
 				{
 					throw new AxHost.InvalidActiveXStateException("VisibleDockClientCount", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return (int)ocx.VisibleDockClientCount;
+				return ocx.VisibleDockClientCount;
 			}
 		}
 		[DispId(14)]
@@ -412,7 +412,7 @@ namespace AxC06BDCtl
 				{
 					throw new AxHost.InvalidActiveXStateException("CtlCursor", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
-				return (short)ocx.Cursor;
+				return ocx.Cursor;
 			}
 			set	
 			{
@@ -542,7 +542,7 @@ namespace AxC06BDCtl
 				throw new AxHost.InvalidActiveXStateException("InitFrm", AxHost.ActiveXInvokeKind.MethodInvoke);
 				}
 			sErrorMsg = null;
-			bool ret = (bool)ocx.InitFrm(sInitParam, sDataProp, sBDS, sSelfBDS, sSelfBDSDisp, ref sErrorMsg);
+			bool ret = ocx.InitFrm(sInitParam, sDataProp, sBDS, sSelfBDS, sSelfBDSDisp, ref sErrorMsg);
 			return ret;
 		}
 		/// <summary>
@@ -556,7 +556,7 @@ namespace AxC06BDCtl
 				throw new AxHost.InvalidActiveXStateException("GetFormulaString", AxHost.ActiveXInvokeKind.MethodInvoke);
 				}
 			bdsStr = null; bdsDispStr = null; sError = null;
-			bool ret = (bool)ocx.GetFormulaString(ref bdsStr, ref bdsDispStr, ref sError);
+			bool ret = ocx.GetFormulaString(ref bdsStr, ref bdsDispStr, ref sError);
 			return ret;
 		}
 		public virtual void xFormulaMagic(string formula, string formuladisPlay)
@@ -727,7 +727,7 @@ namespace AxC06BDCtl
 			// back after they run.
 			AxC06BDCtl.IfrmBDQSEvents_OnKeyPressEvent e = new AxC06BDCtl.IfrmBDQSEvents_OnKeyPressEvent(key);
 			parent.RaiseOnOnKeyPress(parent, e);
-			key = (short)e.key;
+			key = e.key;
 		}
 
 		public virtual void OnPaint()
