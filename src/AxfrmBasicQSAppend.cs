@@ -522,8 +522,7 @@ namespace AxC06BDCtl
 
 			}
 			sErrorMsg = null;
-			System.Boolean	result		= 	ocx.InitFrm(sInitParam, sDataProp, sBDS, sSelfBDS, sSelfBDSDisp, ref sErrorMsg);
-			return result;
+			return ocx.InitFrm(sInitParam, sDataProp, sBDS, sSelfBDS, sSelfBDSDisp, ref sErrorMsg);
 		}
 
 
@@ -539,8 +538,7 @@ namespace AxC06BDCtl
 
 			}
 			bdsStr = null; bdsDispStr = null; sError = null;
-			System.Boolean	result		= 	ocx.GetFormulaString(ref bdsStr, ref bdsDispStr, ref sError);
-			return result;
+			return ocx.GetFormulaString(ref bdsStr, ref bdsDispStr, ref sError);
 		}
 
 

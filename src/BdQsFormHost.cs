@@ -561,8 +561,7 @@ namespace AxC06BDCtl
 				throw new AxHost.InvalidActiveXStateException("InitFrm", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
 			sErrorMsg = null;
-			bool returnValue = this.ocx.InitFrm(sInitParam, sDataProp, sBDS, sSelfBDS, sSelfBDSDisp, ref sErrorMsg);
-			return returnValue;
+			return this.ocx.InitFrm(sInitParam, sDataProp, sBDS, sSelfBDS, sSelfBDSDisp, ref sErrorMsg);
 		}
 		
 		/// <summary>
@@ -576,8 +575,7 @@ namespace AxC06BDCtl
 				throw new AxHost.InvalidActiveXStateException("GetFormulaString", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
 			bdsStr = null; bdsDispStr = null; sError = null;
-			bool returnValue = this.ocx.GetFormulaString(ref bdsStr, ref bdsDispStr, ref sError);
-			return returnValue;
+			return this.ocx.GetFormulaString(ref bdsStr, ref bdsDispStr, ref sError);
 		}
 		
 		public virtual void xFormulaMagic(string formula, string formuladisPlay)

@@ -569,8 +569,7 @@ namespace AxC06BDCtl
             sErrorMsg = null;
             // The return value reports whether loading the formula succeeded; read sErrorMsg only
             // when it is false.
-            bool result = this.ocx.InitFrm(sInitParam, sDataProp, sBDS, sSelfBDS, sSelfBDSDisp, ref sErrorMsg);
-            return result;
+            return this.ocx.InitFrm(sInitParam, sDataProp, sBDS, sSelfBDS, sSelfBDSDisp, ref sErrorMsg);
         }
 
         public virtual bool GetFormulaString(out string bdsStr, out string bdsDispStr, out string sError)
@@ -586,8 +585,7 @@ namespace AxC06BDCtl
             sError = null;
             // When this returns false, sError carries the reason and the formula strings may be
             // null.
-            bool result = this.ocx.GetFormulaString(ref bdsStr, ref bdsDispStr, ref sError);
-            return result;
+            return this.ocx.GetFormulaString(ref bdsStr, ref bdsDispStr, ref sError);
         }
 
         public virtual void xFormulaMagic(string formula, string formuladisPlay)

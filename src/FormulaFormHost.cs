@@ -542,8 +542,7 @@ namespace AxC06BDCtl
 				throw new AxHost.InvalidActiveXStateException("InitFrm", AxHost.ActiveXInvokeKind.MethodInvoke);
 				}
 			sErrorMsg = null;
-			bool ret = ocx.InitFrm(sInitParam, sDataProp, sBDS, sSelfBDS, sSelfBDSDisp, ref sErrorMsg);
-			return ret;
+			return ocx.InitFrm(sInitParam, sDataProp, sBDS, sSelfBDS, sSelfBDSDisp, ref sErrorMsg);
 		}
 		/// <summary>
 		/// Reads back the formula and its display text from the form. The result and all three out
@@ -556,8 +555,7 @@ namespace AxC06BDCtl
 				throw new AxHost.InvalidActiveXStateException("GetFormulaString", AxHost.ActiveXInvokeKind.MethodInvoke);
 				}
 			bdsStr = null; bdsDispStr = null; sError = null;
-			bool ret = ocx.GetFormulaString(ref bdsStr, ref bdsDispStr, ref sError);
-			return ret;
+			return ocx.GetFormulaString(ref bdsStr, ref bdsDispStr, ref sError);
 		}
 		public virtual void xFormulaMagic(string formula, string formuladisPlay)
 		{

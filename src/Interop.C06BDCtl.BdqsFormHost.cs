@@ -580,8 +580,7 @@ namespace AxC06BDCtl
             sErrorMsg = null;
             // The boolean result comes straight from the control, and sErrorMsg holds whatever
             // text the control returns alongside it.
-            bool lResult = this.ocx.InitFrm(sInitParam, sDataProp, sBDS, sSelfBDS, sSelfBDSDisp, ref sErrorMsg);
-            return lResult;
+            return this.ocx.InitFrm(sInitParam, sDataProp, sBDS, sSelfBDS, sSelfBDSDisp, ref sErrorMsg);
         }
         
         /// <summary>
@@ -601,8 +600,7 @@ namespace AxC06BDCtl
             sError = null;
             // The formula text and its display text come back as a pair from a single call,
             // together with an error string and a success flag.
-            bool lResult = this.ocx.GetFormulaString(ref bdsStr, ref bdsDispStr, ref sError);
-            return lResult;
+            return this.ocx.GetFormulaString(ref bdsStr, ref bdsDispStr, ref sError);
         }
         
         /// <summary>
