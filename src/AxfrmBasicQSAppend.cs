@@ -738,38 +738,32 @@ namespace AxC06BDCtl
 
 		public virtual void OnActivate()
 		{
-			System.EventArgs	e		= new System.EventArgs();
-			parent.RaiseOnOnActivate(parent, e);
+			parent.RaiseOnOnActivate(parent, new System.EventArgs());
 		}
 
 		public virtual void OnClick()
 		{
-			System.EventArgs	e		= new System.EventArgs();
-			parent.RaiseOnOnClick(parent, e);
+			parent.RaiseOnOnClick(parent, new System.EventArgs());
 		}
 
 		public virtual void OnCreate()
 		{
-			System.EventArgs	e		= new System.EventArgs();
-			parent.RaiseOnOnCreate(parent, e);
+			parent.RaiseOnOnCreate(parent, new System.EventArgs());
 		}
 
 		public virtual void OnDblClick()
 		{
-			System.EventArgs	e		= new System.EventArgs();
-			parent.RaiseOnOnDblClick(parent, e);
+			parent.RaiseOnOnDblClick(parent, new System.EventArgs());
 		}
 
 		public virtual void OnDestroy()
 		{
-			System.EventArgs	e		= new System.EventArgs();
-			parent.RaiseOnOnDestroy(parent, e);
+			parent.RaiseOnOnDestroy(parent, new System.EventArgs());
 		}
 
 		public virtual void OnDeactivate()
 		{
-			System.EventArgs	e		= new System.EventArgs();
-			parent.RaiseOnOnDeactivate(parent, e);
+			parent.RaiseOnOnDeactivate(parent, new System.EventArgs());
 		}
 
 		public virtual void OnKeyPress(ref System.Int16 key)
@@ -785,8 +779,7 @@ namespace AxC06BDCtl
 
 		public virtual void OnPaint()
 		{
-			System.EventArgs	e		= new System.EventArgs();
-			parent.RaiseOnOnPaint(parent, e);
+			parent.RaiseOnOnPaint(parent, new System.EventArgs());
 		}
 
 		#endregion

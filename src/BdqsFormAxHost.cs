@@ -732,38 +732,32 @@ namespace AxC06BDCtl
         public virtual void OnActivate()
         {
             // The form's events carry no data, so a new empty EventArgs is passed each time.
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnOnActivate(this.parent, e);
+            this.parent.RaiseOnOnActivate(this.parent, new System.EventArgs());
         }
 
         public virtual void OnClick()
         {
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnOnClick(this.parent, e);
+            this.parent.RaiseOnOnClick(this.parent, new System.EventArgs());
         }
 
         public virtual void OnCreate()
         {
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnOnCreate(this.parent, e);
+            this.parent.RaiseOnOnCreate(this.parent, new System.EventArgs());
         }
 
         public virtual void OnDblClick()
         {
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnOnDblClick(this.parent, e);
+            this.parent.RaiseOnOnDblClick(this.parent, new System.EventArgs());
         }
 
         public virtual void OnDestroy()
         {
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnOnDestroy(this.parent, e);
+            this.parent.RaiseOnOnDestroy(this.parent, new System.EventArgs());
         }
 
         public virtual void OnDeactivate()
         {
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnOnDeactivate(this.parent, e);
+            this.parent.RaiseOnOnDeactivate(this.parent, new System.EventArgs());
         }
 
         public virtual void OnKeyPress(ref short key)
@@ -777,8 +771,7 @@ namespace AxC06BDCtl
 
         public virtual void OnPaint()
         {
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnOnPaint(this.parent, e);
+            this.parent.RaiseOnOnPaint(this.parent, new System.EventArgs());
         }
     }
 }

@@ -25,38 +25,32 @@ namespace AxC06BDCtl
 
         public virtual void OnActivate()
         {
-            EventArgs e = new EventArgs();
-            this.parent.RaiseOnOnActivate(this.parent, e);
+            this.parent.RaiseOnOnActivate(this.parent, new EventArgs());
         }
 
         public virtual void OnClick()
         {
-            EventArgs e = new EventArgs();
-            this.parent.RaiseOnOnClick(this.parent, e);
+            this.parent.RaiseOnOnClick(this.parent, new EventArgs());
         }
 
         public virtual void OnCreate()
         {
-            EventArgs e = new EventArgs();
-            this.parent.RaiseOnOnCreate(this.parent, e);
+            this.parent.RaiseOnOnCreate(this.parent, new EventArgs());
         }
 
         public virtual void OnDblClick()
         {
-            EventArgs e = new EventArgs();
-            this.parent.RaiseOnOnDblClick(this.parent, e);
+            this.parent.RaiseOnOnDblClick(this.parent, new EventArgs());
         }
 
         public virtual void OnDeactivate()
         {
-            EventArgs e = new EventArgs();
-            this.parent.RaiseOnOnDeactivate(this.parent, e);
+            this.parent.RaiseOnOnDeactivate(this.parent, new EventArgs());
         }
 
         public virtual void OnDestroy()
         {
-            EventArgs e = new EventArgs();
-            this.parent.RaiseOnOnDestroy(this.parent, e);
+            this.parent.RaiseOnOnDestroy(this.parent, new EventArgs());
         }
 
         /// <summary>
@@ -73,8 +67,7 @@ namespace AxC06BDCtl
 
         public virtual void OnPaint()
         {
-            EventArgs e = new EventArgs();
-            this.parent.RaiseOnOnPaint(this.parent, e);
+            this.parent.RaiseOnOnPaint(this.parent, new EventArgs());
         }
     }
 }

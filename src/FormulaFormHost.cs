@@ -679,38 +679,32 @@ namespace AxC06BDCtl
 		{
 			// The form's activate, click, create, double-click, destroy, deactivate and paint
 			// callbacks carry no data, so each one is raised with a fresh, empty EventArgs.
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnOnActivate(parent, e);
+			parent.RaiseOnOnActivate(parent, new System.EventArgs());
 		}
 
 		public virtual void OnClick()
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnOnClick(parent, e);
+			parent.RaiseOnOnClick(parent, new System.EventArgs());
 		}
 
 		public virtual void OnCreate()
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnOnCreate(parent, e);
+			parent.RaiseOnOnCreate(parent, new System.EventArgs());
 		}
 
 		public virtual void OnDblClick()
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnOnDblClick(parent, e);
+			parent.RaiseOnOnDblClick(parent, new System.EventArgs());
 		}
 
 		public virtual void OnDestroy()
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnOnDestroy(parent, e);
+			parent.RaiseOnOnDestroy(parent, new System.EventArgs());
 		}
 
 		public virtual void OnDeactivate()
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnOnDeactivate(parent, e);
+			parent.RaiseOnOnDeactivate(parent, new System.EventArgs());
 		}
 
 		/// <summary>
@@ -730,8 +724,7 @@ namespace AxC06BDCtl
 
 		public virtual void OnPaint()
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnOnPaint(parent, e);
+			parent.RaiseOnOnPaint(parent, new System.EventArgs());
 		}
 
 	}
