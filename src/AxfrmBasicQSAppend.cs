@@ -203,13 +203,13 @@ namespace AxC06BDCtl
 			{
 				// Converts before assigning base.Font, so a font that cannot be turned into an
 				// IFontDisp fails here and leaves the host font unchanged.
-				stdole.IFontDisp	tempVal1		= (stdole.IFontDisp)AxHost.GetIFontFromFont(value);
+				stdole.IFontDisp fontDisp = (stdole.IFontDisp)AxHost.GetIFontFromFont(value);
 				base.Font = value;
 				// With no control yet, only the host keeps the font; it is not pushed to the
 				// control later by this setter.
 				if (ocx != null)
 				{
-					ocx.let_Font(tempVal1);
+					ocx.let_Font(fontDisp);
 
 				}
 			}

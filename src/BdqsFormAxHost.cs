@@ -204,13 +204,13 @@ namespace AxC06BDCtl
             {
                 // The font is converted before base.Font is set, so a value that cannot be
                 // converted fails before the managed side changes.
-                stdole.IFontDisp oValue = ((stdole.IFontDisp)(GetIFontFromFont(value)));
+                stdole.IFontDisp fontDisp = ((stdole.IFontDisp)(GetIFontFromFont(value)));
                 base.Font = value;
                 // Before the form exists only the managed font is stored; the form picks it up
                 // only if the font is set again after creation.
                 if ((this.ocx != null))
                 {
-                    this.ocx.let_Font(oValue);
+                    this.ocx.let_Font(fontDisp);
                 }
             }
         }

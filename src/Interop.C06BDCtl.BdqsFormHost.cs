@@ -208,11 +208,11 @@ namespace AxC06BDCtl
                 // throws before the base state changes. The converted font is passed to the
                 // control only when the control is attached. Before that, only the base font is
                 // kept.
-                stdole.IFontDisp font2 = ((stdole.IFontDisp)(AxHost.GetIFontFromFont(value)));
+                stdole.IFontDisp fontDisp = ((stdole.IFontDisp)(AxHost.GetIFontFromFont(value)));
                 base.Font = value;
                 if ((this.ocx != null))
                 {
-                    this.ocx.let_Font(font2);
+                    this.ocx.let_Font(fontDisp);
                 }
             }
         }
