@@ -5,7 +5,6 @@ namespace AxC06BDCtl
 	using System.Windows.Forms;
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
-	using System.Runtime.CompilerServices;
 	using C06BDCtl;
 
 	/// <summary>

@@ -6,8 +6,6 @@ namespace AxC06BDCtl
     using System.Drawing;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
-    using System.Security.Permissions;
     using System.Windows.Forms;
 
     /// <summary>

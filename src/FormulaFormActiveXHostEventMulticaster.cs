@@ -1,11 +1,7 @@
 namespace AxC06BDCtl
 {
-    using stdole;
     using System;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
-    using System.Security.Permissions;
 
     /// <summary>
     /// Wires native events to the managed world for <see cref="T:AxC06BDCtl.FormulaFormActiveXHost" />.

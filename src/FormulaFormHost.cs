@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 

@@ -2,7 +2,6 @@ namespace AxC06BDCtl
 {
     using System;
     using System.ComponentModel;
-    using System.Drawing;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
     
